@@ -141,7 +141,7 @@ namespace Prüfzifferrechner
             this.labelComputeDigit.Content = "Calculate Check Digit";
             this.labelInputNumber.Content = "Insert ID without Check Digit";
             this.labelGeneratedDigit.Content = "Calculated Check Digit";
-            this.btnGenerateDigit.Content = "Calculuate";
+            this.btnGenerateDigit.Content = "Calculate";
             this.labelVerifyDigit.Content = "Verify Check Digit";
             this.labelInput.Content = "Insert complete ID";
             this.labelResult.Content = "Result";
@@ -168,7 +168,7 @@ namespace Prüfzifferrechner
         private void SetControlsToGerman()
         {
             this.Title = "Marktlokations-IDs Prüfzifferrechner";
-            this.labelHeaderTitle.Content = "Marklokations-ID Prüfzifferrechner";
+            this.labelHeaderTitle.Content = "Marktlokations-ID Prüfzifferrechner";
             this.labelComputeDigit.Content = "Prüfziffer erzeugen";
             this.labelInputNumber.Content = "ID ohne Prüfziffer eingeben";
             this.labelGeneratedDigit.Content = "Generierte Prüfziffer";
