@@ -34,7 +34,7 @@ namespace Prüfzifferrechner
                 // The length of the parsed value is checked, not the length of the raw text, so
                 // leading zeros are dropped before counting and such IDs are rejected. TryParse
                 // also accepts surrounding whitespace.
-                if (inputNumber.ToString().Length == 10)
+                if (inputNumber > 0 && inputNumber.ToString().Length == 10)
                 {
                     int generatedDigit = CheckDigit.GenerateDigit(inputNumber);
                     textBoxGeneratedLastChar.Text = generatedDigit.ToString();
@@ -67,7 +67,7 @@ namespace Prüfzifferrechner
             {
                 // A complete ID has eleven digits: the ten digits that are weighted plus the check
                 // digit.
-                if (inputNumber.ToString().Length == 11)
+                if (inputNumber > 0 && inputNumber.ToString().Length == 11)
                 {
 
                     if (CheckDigit.IsNumberValid(inputNumber))
