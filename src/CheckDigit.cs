@@ -30,7 +30,7 @@ namespace Prüfzifferrechner
                 }
             }
             int temp = oddSum + (2 * evenSum);
-            int lastChar = ((10 - (temp % 10)) + temp) - temp;
+            int lastChar = 10 - (temp % 10);
             // A sum ending in 0 gives 10 - 0 = 10, which is mapped to the single digit 0.
             if(lastChar == 10){
                 lastChar = 0;
