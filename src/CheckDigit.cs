@@ -11,7 +11,7 @@ namespace Prüfzifferrechner
        /// <summary>
        /// Only digits[0..9] are read, so a ten-digit input and an eleven-digit input give the same
        /// result for the same first ten digits. Example: for 1234567890, oddSum = 1+3+5+7+9 = 25,
-       /// evenSum = 2+4+6+8+0 = 20, temp = 25 + 40 = 65, result 10 - 5 = 5.
+       /// evenSum = 2+4+6+8+0 = 20, weightedSum = 25 + 40 = 65, result 10 - 5 = 5.
        /// </summary>
        public static int GenerateDigit(long inputNumber){
             int oddSum = 0;
@@ -29,8 +29,8 @@ namespace Prüfzifferrechner
                     evenSum = evenSum + digits[i];
                 }
             }
-            int temp = oddSum + (2 * evenSum);
-            int lastChar = 10 - (temp % 10);
+            int weightedSum = oddSum + (2 * evenSum);
+            int lastChar = 10 - (weightedSum % 10);
             // A sum ending in 0 gives 10 - 0 = 10, which is mapped to the single digit 0.
             if(lastChar == 10){
                 lastChar = 0;
